@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class Fogli : MonoBehaviour
+{
+	public int stato;
+	public void Start()
+	{
+	}
+	
+	public void Update()
+	{
+	}
+	
+	public void OnMouseDown()
+	{
+		Debug.Log("Wo!");
+		stato = 1;
+	}
+	
+	public void OnGUI()
+	{
+		if (stato == 1) {
+		}
+	}
+	
+}

@@ -1,0 +1,50 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class Porta : MonoBehaviour
+{
+	public int id;
+	public GameObject rif;
+	public GameObject g1;
+	
+	public void Start()
+	{
+		g1 = GameObject.Find("g1");
+	}
+	
+	public void Update()
+	{
+	}
+	
+	public void OnCollisionEnter2D(Collision2D coll)
+	{
+		Debug.Log("S");
+	}
+	
+	public void OnTriggerStay2D(Collider2D coll)
+	{
+		if (((UnityEngine.Object) coll.gameObject).name == "g1") {
+			if (Input.GetKeyDown("return")) {
+				GameObject wall = (GameObject)null;
+				float targetX = (rif.transform.position.x);
+				Vector3 oldPosX = (g1.transform.position);
+				oldPosX.x = targetX;
+				Vector3 newPosX = oldPosX;
+				(g1.transform.position) = newPosX;
+				float targetY = (rif.transform.position.y);
+				Vector3 oldPosY = (g1.transform.position);
+				oldPosY.y = targetY;
+				Vector3 newPosY = oldPosY;
+				(g1.transform.position) = newPosY;
+				wall = GameObject.Find("boxmuro");
+				if (id == 1) {
+					UnityEngine.Object.Destroy(wall);
+					Debug.Log("Passato");
+				}
+			}
+		}
+	}
+	
+}

@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class can_js : MonoBehaviour
+{
+	public GameObject bull;
+	public void Start()
+	{
+		InvokeRepeating("Shoot", 0, 0.5f);
+	}
+	
+	public void Update()
+	{
+	}
+	
+	public void Shoot()
+	{
+		float motion = UnityEngine.Random.Range(-40, 50);
+		transform.localEulerAngles = new Vector3(0, 0, motion);
+		GameObject bullet = (GameObject) (UnityEngine.Object.Instantiate(bull, transform.position, transform.rotation));
+		bullet.transform.position = bullet.transform.position + Vector3.forward * 10;
+		bullet.rigidbody2D.velocity = (Vector2) (transform.TransformDirection(new Vector3(0, 0, 10)));
+		UnityEngine.Object.Destroy(bullet.gameObject, 1);
+	}
+	
+}

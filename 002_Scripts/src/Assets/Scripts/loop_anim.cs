@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class loop_anim : MonoBehaviour {
+
+	
+	void Update()
+	{
+		if(!animation.isPlaying)
+		{	
+			
+			animation.Play();	
+			
+		}
+	
+	}
+	
+}
