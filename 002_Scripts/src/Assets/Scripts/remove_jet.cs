@@ -18,7 +18,7 @@ public class remove_jet : MonoBehaviour {
 		{
 		
 			GameObject.Find("g1").GetComponent<player_controller>().jetpack = false;
-			GameObject.Find("camera").SendMessage("clearOb","Jetpack");
+			GameObject.Find("Camera").SendMessage("clearOb","Jetpack");
 		
 		}	
 		
