@@ -23,6 +23,18 @@ public abstract class GameTest
 		return Obj(name, tag).AddComponent<T>();
 	}
 
+	protected static GameObject G1()
+	{
+		GameObject g1 = Obj("g1", "g1");
+		g1.AddComponent<Collider2D>();
+		return g1;
+	}
+
+	protected static Camera MainCamera()
+	{
+		return Add<Camera>("Camera", "MainCamera");
+	}
+
 	protected static void Frames(int n)
 	{
 		for (int i = 0; i < n; ++i) {
