@@ -277,6 +277,7 @@ namespace UnityEngine
 			GameObject.scene.Clear();
 			invokes.Clear();
 			destroys.Clear();
+			buildLevel = null;
 			Input.axes.Clear();
 			Input.buttons.Clear();
 			Input.EndFrame();
