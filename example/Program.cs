@@ -33,7 +33,6 @@ public static class Program
 		new GameObject("inv_c").AddComponent<inv_sec>();
 		GameObject g1 = new GameObject("g1") { tag = "g1" };
 		g1.AddComponent<Collider2D>();
-		g1.AddComponent<Rigidbody2D>();
 		new GameObject("Chiave") { tag = "chiave" }.AddComponent<obj_pick>();
 		GameObject door = new GameObject("porta");
 		door.AddComponent<on_door_key>().req = "Chiave";

@@ -25,6 +25,7 @@ public class InventoryTests : GameTest
 	public void PickUpsFillTheInventoryWhichOpensUsesItemsAndPassesItsList()
 	{
 		GameObject g1 = Program.BuildScene();
+		g1.AddComponent<Rigidbody2D>();
 		player_controller player = g1.AddComponent<player_controller>();
 		player.anim = g1.AddComponent<Animator>();
 		Add<oggetto_click>("Scala", "scala");
