@@ -65,6 +65,7 @@ public class PuzzleTests : GameTest
 		Assert.Equal(0, arrow.transform.eulerAngles.z);
 		Host.Frame();
 		Assert.False(box4.active);
+		numbers.Update();
 	}
 
 	[Fact]
@@ -142,9 +143,11 @@ public class PuzzleTests : GameTest
 		GameObject[] bullets = GameObject.FindGameObjectsWithTag("bullet").Where(b => b.name == "bull(Clone)").ToArray();
 		Assert.Equal(2, bullets.Length);
 		Assert.All(bullets, b => Assert.InRange(b.transform.eulerAngles.z, -40, 49));
+		Assert.All(bullets, b => Assert.True(b.rigidbody2D.velocity.x < -6));
 		GameObject[] balls = GameObject.FindGameObjectsWithTag("ball").Where(b => b.name == "ball(Clone)").ToArray();
 		Assert.Equal(2, balls.Length);
 		Assert.All(balls, b => Assert.Equal(6, b.transform.position.x));
+		Assert.All(balls, b => Assert.Equal(new Vector2(-40, 0), b.rigidbody2D.velocity));
 	}
 
 	[Fact]

@@ -88,8 +88,9 @@ public class Numbers : MonoBehaviour
 	{
 		if (cambia1) {
 		}
-		if (n > 16) {
-			GameObject.Find("box4").active = false;
+		GameObject box4 = GameObject.Find("box4");
+		if (n > 16 && box4 != null) {
+			box4.active = false;
 		}
 	}
 	

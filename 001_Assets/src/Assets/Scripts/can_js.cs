@@ -21,7 +21,7 @@ public class can_js : MonoBehaviour
 		transform.localEulerAngles = new Vector3(0, 0, motion);
 		GameObject bullet = (GameObject) (UnityEngine.Object.Instantiate(bull, transform.position, transform.rotation));
 		bullet.transform.position = bullet.transform.position + Vector3.forward * 10;
-		bullet.rigidbody2D.velocity = (Vector2) (transform.TransformDirection(new Vector3(0, 0, 10)));
+		bullet.rigidbody2D.velocity = (Vector2) (transform.TransformDirection(new Vector3(-10, 0, 0)));
 		UnityEngine.Object.Destroy(bullet.gameObject, 1);
 	}
 	

@@ -22,6 +22,6 @@ public class cannon : MonoBehaviour {
 		float rot = Random.Range(-40, 50);
 		GameObject copy = Instantiate(bull , transform.position + new Vector3(-4f,0,0) , transform.rotation) as GameObject;
 		print(copy.name);
-		copy.rigidbody2D.AddForce(Vector3.forward * 2000);
+		copy.rigidbody2D.AddForce(Vector3.left * 2000);
 	}
 }
