@@ -51,10 +51,13 @@ public class InventoryTests : GameTest
 
 		ClickSlot(2);
 		Assert.Equal(new Vector3(-18.11f, 0.7f, 0), ladder.transform.position);
+		Assert.Equal(0, scissors.transform.position.x);
 		ClickSlot(2);
 		Assert.Equal(31, scissors.transform.position.x);
 		Send(jetRemover, "OnTriggerEnter2D", g1);
+		Send(jetRemover, "OnTriggerEnter2D", g1);
 		Assert.False(player.jetpack);
+		Assert.Equal(2, inventory.n_ogg);
 		Assert.Equal(new[] { null, "Chiave", "Forbici", "null", "null", "null", "null" }, inventory.oggetti);
 		Frames(15);
 		Assert.Equal(inventory.oggetti, GameObject.Find("inv_c").GetComponent<inv_sec>().obj_list);

@@ -68,7 +68,9 @@ public class inv : MonoBehaviour
 				}
 			}
 		}
-		n_ogg--;
+		if (s > 0) {
+			n_ogg--;
+		}
 	}
 	
 	public void Update()
@@ -122,7 +124,7 @@ public class inv : MonoBehaviour
 												GameObject.Find("Scala lunga").transform.position = new Vector3(-18.11f, 0.7f, 0);
 												clearOb("Scala");
 											}
-											if ((System.Convert.ToString(oggetti[cont]).Equals("Forbici"))) {
+											else if ((System.Convert.ToString(oggetti[cont]).Equals("Forbici"))) {
 												int scissorsX = 31;
 												Vector3 oldScissorsPos = (GameObject.Find("forbici_evt").transform.position);
 												oldScissorsPos.x = scissorsX;
