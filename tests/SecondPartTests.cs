@@ -24,6 +24,7 @@ public class SecondPartTests : GameTest
 	public void ThePlayerJumpsAndFliesWithTheJetpack()
 	{
 		player_controller player = Player();
+		Obj("toes", "ground", 6, -0.55f);
 		Input.buttons.Add("Jump");
 		Host.Frame();
 		Assert.True(player.anim.GetBool("jump"));
@@ -73,8 +74,9 @@ public class SecondPartTests : GameTest
 		Host.Frame();
 		Assert.Equal(0.1f, player.transform.position.y, 3);
 		Send(ladder, "OnTriggerExit2D", player.gameObject);
-		Host.Frame();
+		Frames(2);
 		Assert.Equal(0.1f, player.transform.position.y, 3);
+		Assert.False(player.rigidbody2D.isKinematic);
 	}
 
 	[Fact]

@@ -51,6 +51,7 @@ public class player_controller : MonoBehaviour {
 			{
 		
 				grounded = true;
+				break;
 		
 			}
 		
@@ -92,6 +93,7 @@ public class player_controller : MonoBehaviour {
 		
 		// end animator
 		
+		climbing = climbing && scala;
 		if(scala && input_vertical > 0.1)
 		{
 			print("UP");
