@@ -88,9 +88,11 @@ public class Numbers : MonoBehaviour
 	{
 		if (cambia1) {
 		}
-		GameObject box4 = GameObject.Find("box4");
-		if (n > 16 && box4 != null) {
-			box4.active = false;
+		if (n > 16) {
+			GameObject box4 = GameObject.Find("box4");
+			if (box4 != null) {
+				box4.active = false;
+			}
 		}
 	}
 	
