@@ -76,7 +76,7 @@ public class inv : MonoBehaviour
 	public void Update()
 	{
 		if (Input.GetKeyDown("i")) {
-			MonoBehaviour.print("space key was pressed");
+			print("space key was pressed");
 			if (aperto == 0) {
 				aperto = 1;
 			}
@@ -98,19 +98,19 @@ public class inv : MonoBehaviour
 				for (int j = 1;j <= 2; ++j) {
 					cont++;
 					GUI.DrawTexture(new Rect(w*j/10+w*0.3f, h*i/10+h*0.3f, w*0.1f, h*0.1f), imInventary);
-					if ((System.Convert.ToString(oggetti[cont]).Equals("Chiave"))) {
+					if (oggetti[cont] == "Chiave") {
 						GUI.DrawTexture(new Rect(w*j/10+w*0.3f, h*i/10+h*0.3f, w*0.1f, h*0.1f), img_list[0]);
 					}
-					if ((System.Convert.ToString(oggetti[cont]).Equals("Scala"))) {
+					if (oggetti[cont] == "Scala") {
 						GUI.DrawTexture(new Rect(w*j/10+w*0.3f, h*i/10+h*0.3f, w*0.1f, h*0.1f), img_list[1]);
 					}
-					if ((System.Convert.ToString(oggetti[cont]).Equals("Forbici"))) {
+					if (oggetti[cont] == "Forbici") {
 						GUI.DrawTexture(new Rect(w*j/10+w*0.3f, h*i/10+h*0.3f, w*0.1f, h*0.1f), img_list[2]);
 					}
-					if ((System.Convert.ToString(oggetti[cont]).Equals("Toolbox"))) {
+					if (oggetti[cont] == "Toolbox") {
 						GUI.DrawTexture(new Rect(w*j/10+w*0.3f, h*i/10+h*0.3f, w*0.1f, h*0.1f), img_list[3]);
 					}
-					if ((System.Convert.ToString(oggetti[cont]).Equals("Jetpack"))) {
+					if (oggetti[cont] == "Jetpack") {
 						GUI.DrawTexture(new Rect(w*j/10+w*0.3f, h*i/10+h*0.3f, w*0.1f, h*0.1f), img_list[4]);
 					}
 					if (Input.GetMouseButtonDown(0)) {
@@ -120,11 +120,11 @@ public class inv : MonoBehaviour
 									if (!((h-Input.mousePosition.y) >= h*i/10 + h*0.3f + h*0.1f)) {
 										Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(oggetti[cont], " "), cont));
 										if (premuto == 0) {
-											if ((System.Convert.ToString(oggetti[cont]).Equals("Scala"))) {
+											if (oggetti[cont] == "Scala") {
 												GameObject.Find("Scala lunga").transform.position = new Vector3(-18.11f, 0.7f, 0);
 												clearOb("Scala");
 											}
-											else if ((System.Convert.ToString(oggetti[cont]).Equals("Forbici"))) {
+											else if (oggetti[cont] == "Forbici") {
 												int scissorsX = 31;
 												Vector3 oldScissorsPos = (GameObject.Find("forbici_evt").transform.position);
 												oldScissorsPos.x = scissorsX;

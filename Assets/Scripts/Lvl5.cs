@@ -16,7 +16,7 @@ public class Lvl5 : MonoBehaviour
 	
 	public void OnTriggerEnter2D(Collider2D coll)
 	{
-		if ((((UnityEngine.Object) coll).name == "g1")) {
+		if (coll.name == "g1") {
 			if (id == 1) {
 				gameObject.active = false;
 			}
@@ -28,7 +28,7 @@ public class Lvl5 : MonoBehaviour
 	
 	public void OnTriggerExit2D(Collider2D coll)
 	{
-		if ((((UnityEngine.Object) coll).name == "g1")) {
+		if (coll.name == "g1") {
 			if (id == 2) {
 				GameObject.Find("Display_enigma").SendMessage("chiudi");
 			}

@@ -17,7 +17,7 @@ public class Numbers : MonoBehaviour
 	
 	public void Start()
 	{
-		(((SpriteRenderer) GetComponent(typeof(SpriteRenderer)))).sprite = num[n];
+		GetComponent<SpriteRenderer>().sprite = num[n];
 	}
 	
 	public void cambia()
@@ -61,7 +61,7 @@ public class Numbers : MonoBehaviour
 			Vector3 newArrowAngles = arrowAngles;
 			(Freccia.transform.eulerAngles) = newArrowAngles;
 		}
-		(((SpriteRenderer) GetComponent(typeof(SpriteRenderer)))).sprite = num[n];
+		GetComponent<SpriteRenderer>().sprite = num[n];
 	}
 	
 	public void Meno()
@@ -81,7 +81,7 @@ public class Numbers : MonoBehaviour
 			Vector3 newCamPosY = camPosY;
 			(Camera.main.transform.position) = newCamPosY;
 		}
-		(((SpriteRenderer) GetComponent(typeof(SpriteRenderer)))).sprite = num[n];
+		GetComponent<SpriteRenderer>().sprite = num[n];
 	}
 	
 	public void Update()

@@ -25,9 +25,9 @@ public class Porta : MonoBehaviour
 	
 	public void OnTriggerStay2D(Collider2D coll)
 	{
-		if (((UnityEngine.Object) coll.gameObject).name == "g1") {
+		if (coll.gameObject.name == "g1") {
 			if (Input.GetKeyDown("return")) {
-				GameObject wall = (GameObject)null;
+				GameObject wall = null;
 				float targetX = (rif.transform.position.x);
 				Vector3 oldPosX = (g1.transform.position);
 				oldPosX.x = targetX;
@@ -40,7 +40,7 @@ public class Porta : MonoBehaviour
 				(g1.transform.position) = newPosY;
 				wall = GameObject.Find("boxmuro");
 				if (id == 1) {
-					UnityEngine.Object.Destroy(wall);
+					Destroy(wall);
 					Debug.Log("Passato");
 				}
 			}

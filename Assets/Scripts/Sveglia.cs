@@ -42,7 +42,7 @@ public class Sveglia : MonoBehaviour
 	
 	public void done_set()
 	{
-		MonoBehaviour.print("TELL ME WHYY");
+		print("TELL ME WHYY");
 		done = false;
 	}
 	

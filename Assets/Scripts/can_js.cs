@@ -19,10 +19,10 @@ public class can_js : MonoBehaviour
 	{
 		float motion = UnityEngine.Random.Range(-40, 50);
 		transform.localEulerAngles = new Vector3(0, 0, motion);
-		GameObject bullet = (GameObject) (UnityEngine.Object.Instantiate(bull, transform.position, transform.rotation));
+		GameObject bullet = (GameObject) Instantiate(bull, transform.position, transform.rotation);
 		bullet.transform.position = bullet.transform.position + Vector3.forward * 10;
-		bullet.rigidbody2D.velocity = (Vector2) (transform.TransformDirection(new Vector3(-10, 0, 0)));
-		UnityEngine.Object.Destroy(bullet.gameObject, 1);
+		bullet.rigidbody2D.velocity = transform.TransformDirection(new Vector3(-10, 0, 0));
+		Destroy(bullet.gameObject, 1);
 	}
 	
 }
