@@ -126,10 +126,9 @@ public class inv : MonoBehaviour
 											}
 											else if (oggetti[cont] == "Forbici") {
 												int scissorsX = 31;
-												Vector3 oldScissorsPos = (GameObject.Find("forbici_evt").transform.position);
+												Vector3 oldScissorsPos = GameObject.Find("forbici_evt").transform.position;
 												oldScissorsPos.x = scissorsX;
-												Vector3 newScissorsPos = oldScissorsPos;
-												(GameObject.Find("forbici_evt").transform.position) = newScissorsPos;
+												GameObject.Find("forbici_evt").transform.position = oldScissorsPos;
 											}
 										}
 										premuto = 1;

@@ -21,15 +21,13 @@ public class Display : MonoBehaviour
 		if (stato != 2) {
 			stato = 1;
 			float posX = 0;
-			Vector3 oldPosX = (GameObject.Find("Display_enigma").transform.position);
+			Vector3 oldPosX = GameObject.Find("Display_enigma").transform.position;
 			oldPosX.x = posX;
-			Vector3 newPosX = oldPosX;
-			(GameObject.Find("Display_enigma").transform.position) = newPosX;
+			GameObject.Find("Display_enigma").transform.position = oldPosX;
 			float posY = -26;
-			Vector3 oldPosY = (GameObject.Find("Display_enigma").transform.position);
+			Vector3 oldPosY = GameObject.Find("Display_enigma").transform.position;
 			oldPosY.y = posY;
-			Vector3 newPosY = oldPosY;
-			(GameObject.Find("Display_enigma").transform.position) = newPosY;
+			GameObject.Find("Display_enigma").transform.position = oldPosY;
 		}
 	}
 	
@@ -39,15 +37,13 @@ public class Display : MonoBehaviour
 			stato = 0;
 		}
 		float posX = -10;
-		Vector3 oldPosX = (GameObject.Find("Display_enigma").transform.position);
+		Vector3 oldPosX = GameObject.Find("Display_enigma").transform.position;
 		oldPosX.x = posX;
-		Vector3 newPosX = oldPosX;
-		(GameObject.Find("Display_enigma").transform.position) = newPosX;
+		GameObject.Find("Display_enigma").transform.position = oldPosX;
 		float posY = -26;
-		Vector3 oldPosY = (GameObject.Find("Display_enigma").transform.position);
+		Vector3 oldPosY = GameObject.Find("Display_enigma").transform.position;
 		oldPosY.y = posY;
-		Vector3 newPosY = oldPosY;
-		(GameObject.Find("Display_enigma").transform.position) = newPosY;
+		GameObject.Find("Display_enigma").transform.position = oldPosY;
 	}
 	
 	public void Update()
@@ -62,10 +58,9 @@ public class Display : MonoBehaviour
 		if (risp == "water") {
 			stato = 2;
 			int boxX = 200;
-			Vector3 oldBoxPos = (GameObject.Find("boxwe").transform.position);
+			Vector3 oldBoxPos = GameObject.Find("boxwe").transform.position;
 			oldBoxPos.x = boxX;
-			Vector3 newBoxPos = oldBoxPos;
-			(GameObject.Find("boxwe").transform.position) = newBoxPos;
+			GameObject.Find("boxwe").transform.position = oldBoxPos;
 		}
 	}
 	
@@ -78,15 +73,13 @@ public class Display : MonoBehaviour
 		}
 		else if (stato == 2) {
 			float posX = -10;
-			Vector3 oldPosX = (GameObject.Find("Display_enigma").transform.position);
+			Vector3 oldPosX = GameObject.Find("Display_enigma").transform.position;
 			oldPosX.x = posX;
-			Vector3 newPosX = oldPosX;
-			(GameObject.Find("Display_enigma").transform.position) = newPosX;
+			GameObject.Find("Display_enigma").transform.position = oldPosX;
 			float posY = -26;
-			Vector3 oldPosY = (GameObject.Find("Display_enigma").transform.position);
+			Vector3 oldPosY = GameObject.Find("Display_enigma").transform.position;
 			oldPosY.y = posY;
-			Vector3 newPosY = oldPosY;
-			(GameObject.Find("Display_enigma").transform.position) = newPosY;
+			GameObject.Find("Display_enigma").transform.position = oldPosY;
 		}
 	}
 	

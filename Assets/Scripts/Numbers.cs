@@ -35,31 +35,26 @@ public class Numbers : MonoBehaviour
 		if (n > 16) {
 			Camera.main.orthographicSize = 5;
 			float camX = -20;
-			Vector3 camPosX = (Camera.main.transform.position);
+			Vector3 camPosX = Camera.main.transform.position;
 			camPosX.x = camX;
-			Vector3 newCamPosX = camPosX;
-			(Camera.main.transform.position) = newCamPosX;
+			Camera.main.transform.position = camPosX;
 			float camY = -10;
-			Vector3 camPosY = (Camera.main.transform.position);
+			Vector3 camPosY = Camera.main.transform.position;
 			camPosY.y = camY;
-			Vector3 newCamPosY = camPosY;
-			(Camera.main.transform.position) = newCamPosY;
+			Camera.main.transform.position = camPosY;
 			Freccia = GameObject.Find("Freccia1");
 			float arrowX = -16.1f;
-			Vector3 arrowPosX = (Freccia.transform.position);
+			Vector3 arrowPosX = Freccia.transform.position;
 			arrowPosX.x = arrowX;
-			Vector3 newArrowPosX = arrowPosX;
-			(Freccia.transform.position) = newArrowPosX;
+			Freccia.transform.position = arrowPosX;
 			float arrowY = -13.713701f;
-			Vector3 arrowPosY = (Freccia.transform.position);
+			Vector3 arrowPosY = Freccia.transform.position;
 			arrowPosY.y = arrowY;
-			Vector3 newArrowPosY = arrowPosY;
-			(Freccia.transform.position) = newArrowPosY;
+			Freccia.transform.position = arrowPosY;
 			float arrowZ = 0;
-			Vector3 arrowAngles = (Freccia.transform.eulerAngles);
+			Vector3 arrowAngles = Freccia.transform.eulerAngles;
 			arrowAngles.z = arrowZ;
-			Vector3 newArrowAngles = arrowAngles;
-			(Freccia.transform.eulerAngles) = newArrowAngles;
+			Freccia.transform.eulerAngles = arrowAngles;
 		}
 		GetComponent<SpriteRenderer>().sprite = num[n];
 	}
@@ -71,15 +66,13 @@ public class Numbers : MonoBehaviour
 			n = 23;
 			Camera.main.orthographicSize = 5;
 			float camX = -20;
-			Vector3 camPosX = (Camera.main.transform.position);
+			Vector3 camPosX = Camera.main.transform.position;
 			camPosX.x = camX;
-			Vector3 newCamPosX = camPosX;
-			(Camera.main.transform.position) = newCamPosX;
+			Camera.main.transform.position = camPosX;
 			float camY = -10;
-			Vector3 camPosY = (Camera.main.transform.position);
+			Vector3 camPosY = Camera.main.transform.position;
 			camPosY.y = camY;
-			Vector3 newCamPosY = camPosY;
-			(Camera.main.transform.position) = newCamPosY;
+			Camera.main.transform.position = camPosY;
 		}
 		GetComponent<SpriteRenderer>().sprite = num[n];
 	}

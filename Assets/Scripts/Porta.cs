@@ -28,16 +28,14 @@ public class Porta : MonoBehaviour
 		if (coll.gameObject.name == "g1") {
 			if (Input.GetKeyDown("return")) {
 				GameObject wall = null;
-				float targetX = (rif.transform.position.x);
-				Vector3 oldPosX = (g1.transform.position);
+				float targetX = rif.transform.position.x;
+				Vector3 oldPosX = g1.transform.position;
 				oldPosX.x = targetX;
-				Vector3 newPosX = oldPosX;
-				(g1.transform.position) = newPosX;
-				float targetY = (rif.transform.position.y);
-				Vector3 oldPosY = (g1.transform.position);
+				g1.transform.position = oldPosX;
+				float targetY = rif.transform.position.y;
+				Vector3 oldPosY = g1.transform.position;
 				oldPosY.y = targetY;
-				Vector3 newPosY = oldPosY;
-				(g1.transform.position) = newPosY;
+				g1.transform.position = oldPosY;
 				wall = GameObject.Find("boxmuro");
 				if (id == 1) {
 					Destroy(wall);

@@ -23,15 +23,13 @@ public class Sveglia : MonoBehaviour
 		}
 		Camera.main.orthographicSize = 2;
 		float camX = -21.87782f;
-		Vector3 camPosX = (Camera.main.transform.position);
+		Vector3 camPosX = Camera.main.transform.position;
 		camPosX.x = camX;
-		Vector3 newCamPosX = camPosX;
-		(Camera.main.transform.position) = newCamPosX;
+		Camera.main.transform.position = camPosX;
 		float camY = -11.08818f;
-		Vector3 camPosY = (Camera.main.transform.position);
+		Vector3 camPosY = Camera.main.transform.position;
 		camPosY.y = camY;
-		Vector3 newCamPosY = camPosY;
-		(Camera.main.transform.position) = newCamPosY;
+		Camera.main.transform.position = camPosY;
 		GameObject.Find("0").SendMessage("cambia");
 		gameObject.collider.enabled = false;
 	}

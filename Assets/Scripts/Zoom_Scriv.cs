@@ -23,15 +23,13 @@ public class Zoom_Scriv : MonoBehaviour
 	{
 		Camera.main.orthographicSize = 2;
 		float camX = -20.90999f;
-		Vector3 camPosX = (Camera.main.transform.position);
+		Vector3 camPosX = Camera.main.transform.position;
 		camPosX.x = camX;
-		Vector3 newCamPosX = camPosX;
-		(Camera.main.transform.position) = newCamPosX;
+		Camera.main.transform.position = camPosX;
 		float camY = -12.84373f;
-		Vector3 camPosY = (Camera.main.transform.position);
+		Vector3 camPosY = Camera.main.transform.position;
 		camPosY.y = camY;
-		Vector3 newCamPosY = camPosY;
-		(Camera.main.transform.position) = newCamPosY;
+		Camera.main.transform.position = camPosY;
 		Debug.Log("tt");
 		done = false;
 		if (!done) {
@@ -43,15 +41,13 @@ public class Zoom_Scriv : MonoBehaviour
 	{
 		Camera.main.orthographicSize = 5;
 		float camX = -20;
-		Vector3 camPosX = (Camera.main.transform.position);
+		Vector3 camPosX = Camera.main.transform.position;
 		camPosX.x = camX;
-		Vector3 newCamPosX = camPosX;
-		(Camera.main.transform.position) = newCamPosX;
+		Camera.main.transform.position = camPosX;
 		float camY = -10;
-		Vector3 camPosY = (Camera.main.transform.position);
+		Vector3 camPosY = Camera.main.transform.position;
 		camPosY.y = camY;
-		Vector3 newCamPosY = camPosY;
-		(Camera.main.transform.position) = newCamPosY;
+		Camera.main.transform.position = camPosY;
 		Camera.main.orthographicSize = 5;
 		Debug.Log("tt");
 	}
