@@ -17,8 +17,8 @@ public class can_js : MonoBehaviour
 	
 	public void Shoot()
 	{
-		float motion = UnityEngine.Random.Range(-40, 50);
-		transform.localEulerAngles = new Vector3(0, 0, motion);
+		float angle = UnityEngine.Random.Range(-40, 50);
+		transform.localEulerAngles = new Vector3(0, 0, angle);
 		GameObject bullet = (GameObject) Instantiate(bull, transform.position, transform.rotation);
 		bullet.transform.position = bullet.transform.position + Vector3.forward * 10;
 		bullet.rigidbody2D.velocity = transform.TransformDirection(new Vector3(-10, 0, 0));
